@@ -31,7 +31,7 @@ namespace Game2
             try
             {
                 string path = @"..\test.csv";//read csv file path
-                StreamReader sr = new StreamReader(path);//read csv file
+                using StreamReader sr = new StreamReader(path);//read csv file, closed at the end of try
                 while (!sr.EndOfStream)//if it is present in the file
                 {
                     string str = sr.ReadLine();
