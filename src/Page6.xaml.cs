@@ -64,7 +64,7 @@ namespace Game2
             try
             {
                 string p_name = @"..\result.csv";
-                StreamReader mysr = new StreamReader(p_name);
+                using StreamReader mysr = new StreamReader(p_name);
                 
                 //read data from result.csv
                 while (!mysr.EndOfStream)
@@ -115,9 +115,9 @@ namespace Game2
 
 
             }
-            // Ordering uses the integer part of each score: 7.8 and 7.1 compare equal. Reverse
-            // turns the ascending sort into highest first.
-            order2.Sort((a, b) => (int)a.score - (int)b.score);
+            // Ordering compares the whole scores. Reverse turns the ascending sort into highest
+            // first.
+            order2.Sort((a, b) => a.score.CompareTo(b.score));
             order2.Reverse();
             // 將排位資訊寫入 Page6 - UI
             //1

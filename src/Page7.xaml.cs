@@ -62,7 +62,7 @@ namespace Game2
             // The path is relative to the process working directory, not to the executable. Each
             // line needs at least five comma-separated fields, and the fifth must parse as a
             // number.
-            StreamReader mysr = new StreamReader(p_name);
+            using StreamReader mysr = new StreamReader(p_name);
             string line;
             while (!mysr.EndOfStream)
             {
@@ -85,28 +85,35 @@ namespace Game2
             // 讀取排名情形
             string p_name2 = @"..\result.csv";
             // Each result line is name, from, level, score, result. Level and score must parse as
-            // numbers, and this read has no error handling.
-            StreamReader mysr2 = new StreamReader(p_name2);
-
-            while (!mysr2.EndOfStream)
+            // numbers. As on Page6, a file that cannot be read leaves the list empty.
+            try
             {
-                line = mysr2.ReadLine();
-                string[] result = line.Split(',');
-                Page6.user_rank user = new Page6.user_rank();
-                user.name = result[0];
-                user.from = result[1];
-                user.level = Double.Parse(result[2]);
-                user.score = Double.Parse(result[3]);
-                user.result = result[4];
-                order.Add(user);
+                using StreamReader mysr2 = new StreamReader(p_name2);
+
+                while (!mysr2.EndOfStream)
+                {
+                    line = mysr2.ReadLine();
+                    string[] result = line.Split(',');
+                    Page6.user_rank user = new Page6.user_rank();
+                    user.name = result[0];
+                    user.from = result[1];
+                    user.level = Double.Parse(result[2]);
+                    user.score = Double.Parse(result[3]);
+                    user.result = result[4];
+                    order.Add(user);
+                }
+            }
+            catch (Exception e)
+            {
+                //pull up error
+                Console.WriteLine(e.Message);
             }
             // Levels are stored as doubles but hold whole numbers 1 to 7, so exact equality picks
-            // the rows for one level.
-            List<Page6.user_rank> order2 = order.FindAll(u => u.level == level);
-            // Scores are compared by their integer part only, so 10.9 and 10.2 count as equal and
-            // keep no fixed order between them. Sorting ascending and then reversing leaves the
-            // highest score first.
-            order2.Sort((a, b) => (int)a.score - (int)b.score);
+            // the rows for one level; only the signed-in player's rows are kept.
+            List<Page6.user_rank> order2 = order.FindAll(u => u.level == level && u.name == p_name7);
+            // Scores are compared whole. Sorting ascending and then reversing leaves the highest
+            // score first.
+            order2.Sort((a, b) => a.score.CompareTo(b.score));
             order2.Reverse();
             // 將排位資訊寫入 Page7 - UI
             //1
