@@ -595,9 +595,9 @@ public partial class Page2 : Page
 
                     ball.nextFrame();
 
-                    // A block is removed from the list inside its own ForEach, and List.ForEach
-                    // throws InvalidOperationException when the list changes during iteration.
-                    blocks.ForEach((block)=>{
+                    // The loop runs over a copy, so a hit block can be removed from the list and
+                    // every block is still checked in this tick.
+                    new List<Block>(blocks).ForEach((block)=>{
                         string collision = collisionBlock(block,ball);
                         if(!(collision == null))
                         {
@@ -608,8 +608,8 @@ public partial class Page2 : Page
                             ball.reflect(collision,ball.getDx());
                         }
 
-                        // This is checked for each block, so once c equals count the clear path
-                        // can run on more than one iteration.
+                        // c reaches count only on the last block of the copy, so the clear path
+                        // runs once.
                         if (c==count)
                         {
                             timer.Stop();
@@ -692,7 +692,7 @@ public partial class Page2 : Page
             return null;
         }
         else if (ball.getRight() < block.getRight() &&
-                ball.getLeft() > block.getBottom())
+                ball.getLeft() > block.getLeft())
         {
             return "y";
         }
@@ -745,11 +745,14 @@ public partial class Page2 : Page
 
     private void Button_Click(object sender, RoutedEventArgs e)
     {
-        timer.Stop();
+        if (s_game != 0)
+        {
+            timer.Stop();
 
-        stage.Children.Remove(paddle.getShape());
-        ballsClear();
-        blocksClear();
+            stage.Children.Remove(paddle.getShape());
+            ballsClear();
+            blocksClear();
+        }
     }
 
     public void ballsClear()
@@ -784,13 +787,16 @@ public partial class Page2 : Page
 
     private void Button_Click_1(object sender, RoutedEventArgs e)
     {
-        timer.Stop();
+        if (s_game != 0)
+        {
+            timer.Stop();
+        }
     }
 
     private void Button_Click_2(object sender, RoutedEventArgs e)
     {
-        // Restart is refused once 12 blocks are broken, which is the full count of level 1 only.
-        if (c >= 12)
+        // Restart is refused before the first START and once every block of the level is broken.
+        if (s_game == 0 || c >= count)
         {
         }
         else
