@@ -20,7 +20,7 @@ namespace Game2
         {
             string errorMes = "";//set errorMes empty
 
-            //each empty box gets a line in the message and a red border
+            //each empty box, or box with a comma, gets a line in the message and a red border
             TextBox[] boxes = { this.Player_Id, this.Player_Name, this.Player_Pass, this.Player_from };
             string[] items = { "ID", "Name", "Pass", "From" };
             for (int i = 0; i < boxes.Length; i++)
@@ -28,6 +28,11 @@ namespace Game2
                 if (boxes[i].Text == "")
                 {
                     errorMes += "Enter your " + items[i] + ".\n";
+                    boxes[i].BorderBrush = Brushes.Red;
+                }
+                else if (boxes[i].Text.Contains(','))//a comma would split the csv line
+                {
+                    errorMes += items[i] + " cannot contain a comma.\n";
                     boxes[i].BorderBrush = Brushes.Red;
                 }
                 else

@@ -7,6 +7,7 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Navigation;
 using System.IO;
+using System.Globalization;
 namespace Game2
 {
     /// <summary>
@@ -75,7 +76,7 @@ namespace Game2
                     user.name = result[0];
                     user.from = result[1];
                     user.level = Double.Parse(result[2]);
-                    user.score = Double.Parse(result[3]);
+                    user.score = Double.Parse(result[3], CultureInfo.InvariantCulture);
                     user.result = result[4];
                     order.Add(user);
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -98,7 +99,7 @@ namespace Game2
                     user.name = result[0];
                     user.from = result[1];
                     user.level = Double.Parse(result[2]);
-                    user.score = Double.Parse(result[3]);
+                    user.score = Double.Parse(result[3], CultureInfo.InvariantCulture);
                     user.result = result[4];
                     order.Add(user);
                 }

@@ -119,9 +119,10 @@ namespace Game2
             }
             else if (s == "y")
             {
-                if (dx > 0)
-                    dx += ddx;
-                else dx -= ddx;
+                //ddy has the sign of the starting dy (up), so it is added while dy has that sign
+                if (dy < 0)
+                    dy += ddy;
+                else dy -= ddy;
             }
         }
         //nextflame method

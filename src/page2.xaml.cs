@@ -539,9 +539,8 @@ public partial class Page2 : Page
                 }
             }
         }
-        // The interval is in milliseconds, so 1.0 / 60 is far shorter than a display frame and
-        // ticks arrive as fast as the timer allows.
-        timer = new Timer(1.0/60);
+        // The interval is in milliseconds: 1000.0 / 60 gives 60 ticks a second.
+        timer = new Timer(1000.0/60);
         timer.Elapsed += updateDisplay;
         timer.Start();
     }

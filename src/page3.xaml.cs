@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Navigation;
 using System.IO;
+using System.Globalization;
 
 namespace Game2
 {
@@ -31,7 +32,7 @@ namespace Game2
             outstring[0] = this.Player_Info.Text;
             outstring[1] = this.P_From;
             outstring[2] = this.level.ToString();
-            outstring[3] = this.Player_Score.Text;
+            outstring[3] = P_score.ToString(CultureInfo.InvariantCulture);//a decimal comma would split the field
             outstring[4] = this.Player_Result.Text;
 
             using (StreamWriter sw = new StreamWriter(path, true))
