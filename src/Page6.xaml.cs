@@ -64,8 +64,8 @@ namespace Game2
             // 讀取排名情形
             try
             {
-                string p_name = @"..\result.csv";
-                using StreamReader mysr = new StreamReader(p_name);
+                string path = @"..\result.csv";
+                using StreamReader mysr = new StreamReader(path);
                 
                 //read data from result.csv
                 while (!mysr.EndOfStream)

@@ -58,23 +58,23 @@ namespace Game2
         {
             Player_level.Text = level.ToString();
             List<Page6.user_rank> order = new List<Page6.user_rank>();
-            string p_name = @"..\test.csv";
+            string path = @"..\test.csv";
 
             // The path is relative to the process working directory, not to the executable. Each
             // line needs at least five comma-separated fields, and the fifth must parse as a
             // number.
-            using StreamReader mysr = new StreamReader(p_name);
+            using StreamReader mysr = new StreamReader(path);
             string line;
             while (!mysr.EndOfStream)
             {
                 line = mysr.ReadLine();
-                string[] result = line.Split(',');
+                string[] data = line.Split(',');
                 Page4.user u = new Page4.user();
-                u.id = result[0];
-                u.name = result[1];
-                u.pass = result[2];
-                u.from = result[3];
-                u.score = Double.Parse(result[4]);
+                u.id = data[0];
+                u.name = data[1];
+                u.pass = data[2];
+                u.from = data[3];
+                u.score = Double.Parse(data[4]);
 
                 U4.Add(u);
             }
@@ -84,12 +84,12 @@ namespace Game2
             Player_ID.Text = p_id7;
 
             // 讀取排名情形
-            string p_name2 = @"..\result.csv";
+            string path2 = @"..\result.csv";
             // Each result line is name, from, level, score, result. Level and score must parse as
             // numbers. As on Page6, a file that cannot be read leaves the list empty.
             try
             {
-                using StreamReader mysr2 = new StreamReader(p_name2);
+                using StreamReader mysr2 = new StreamReader(path2);
 
                 while (!mysr2.EndOfStream)
                 {
