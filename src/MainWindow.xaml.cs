@@ -16,7 +16,6 @@ public partial class MainWindow : Window
 
         // The first page shown in the frame is Page4, loaded by relative URI rather than
         // constructed in code.
-        Uri uri1 = new Uri("/Page4.xaml", UriKind.Relative);
-        frame.Source = uri1;
+        frame.Source = new Uri("/Page4.xaml", UriKind.Relative);
     }
 }

@@ -620,8 +620,7 @@ public partial class Page2 : Page
                         }
                     });
 
-                    bool isCollosionPaddle = collosionPaddle(paddle,ball);
-                    if (isCollosionPaddle)
+                    if (collosionPaddle(paddle,ball))
                     {
                         // Holding the paddle key on contact adds (level + 4) * 0.05 to the
                         // horizontal speed: 0.25 at level 1, 0.55 at level 7. D1 slows the ball,
