@@ -108,7 +108,7 @@ namespace Game2
             }
         }
         // accelerate ball 
-        public void accelerrateBall(string s)
+        public void accelerateBall(string s)
         //if the ball touch the wall.
         {
             if (s == "x")
@@ -138,7 +138,7 @@ namespace Game2
                 s_kabe++;//count up this.s_kabe(wall number)
                 x = stage.Width - (getRight() - stage.Width) - shape.Width;//ball goes back to within wall
                 dx *= -1;
-                accelerrateBall("x");
+                accelerateBall("x");
             }
             else if (x <= 0)
             {
@@ -146,7 +146,7 @@ namespace Game2
                 s_kabe++;//count up this.s_kabe(wall number)
                 x *= -1;//ball goes back to within wall
                 dx *= -1;
-                accelerrateBall("x");
+                accelerateBall("x");
             }
             //if the the ball touch the wall above
             else if (y <= 0)
@@ -155,7 +155,7 @@ namespace Game2
                 s_kabe++;//count up this.s_kabe(wall number)
                 y *= -1;//ball goes back to within wall
                 dy *= -1;
-                accelerrateBall("y");
+                accelerateBall("y");
             }
             //show ball_shape correctly
             Canvas.SetLeft(shape, x);//left of stage = x of ball

@@ -620,7 +620,7 @@ public partial class Page2 : Page
                         }
                     });
 
-                    if (collosionPaddle(paddle,ball))
+                    if (collisionPaddle(paddle,ball))
                     {
                         // Holding the paddle key on contact adds (level + 4) * 0.05 to the
                         // horizontal speed: 0.25 at level 1, 0.55 at level 7. D1 slows the ball,
@@ -702,7 +702,7 @@ public partial class Page2 : Page
         return "xy";
     }
 
-    public static bool collosionPaddle(Paddle paddle,Ball ball)
+    public static bool collisionPaddle(Paddle paddle,Ball ball)
     {
         if (ball.getTop() > paddle.getBottom() |
             ball.getBottom() < paddle.getTop() |
